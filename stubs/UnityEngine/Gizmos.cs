@@ -1,0 +1,12 @@
+// Stand-in for the engine (UnityEngine): editor drawing; there is no editor, nothing is drawn.
+namespace UnityEngine
+{
+    public static class Gizmos
+    {
+        public static Color color;
+
+        public static void DrawWireSphere(Vector3 center, float radius)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the engine (UnityEngine): float math.
+namespace UnityEngine
+{
+    public static class Mathf
+    {
+        public static float Abs(float f)
+        {
+            return System.Math.Abs(f);
+        }
+    }
+}
