@@ -40,6 +40,9 @@ public class ForceField_old : ModBehaviour
 
     private void ApplyForce(Collider col)
     {
+        if (!col.attachedRigidbody)
+            return;
+
         Vector3 dir=Vector3.zero;
         switch (direction)
         {
@@ -51,7 +54,6 @@ public class ForceField_old : ModBehaviour
         if (invertDir)
             dir *= -1f;
 
-        // Throws if the collider has no attached rigidbody.
         col.attachedRigidbody.AddForce(dir*force, forceMode);
     }
 }

@@ -50,6 +50,13 @@ public class ProxiColor : ModBehaviour
         float dist=-1f;
         foreach(Collider col in cols)
         {
+            // Colliders destroyed or deactivated inside the trigger send no exit, so they are dropped here.
+            if(!col || !col.gameObject.activeInHierarchy)
+            {
+                rem.Add(col);
+                continue;
+            }
+
             float d=Vector3.Distance(transform.position, col.transform.position);
             // Colliders beyond dist_max are dropped even while still inside the trigger.
             if(d>dist_max)

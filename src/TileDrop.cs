@@ -207,8 +207,9 @@ public class TileDrop : ModBehaviour
 
     public void StartDrop(bool randomDrop=false, float timeWait=-1f)
     {
-        // Negative timeWait means holdTime.
-        waitTime = timeWait < 0f ? holdTime : timeWait;
+        // Negative timeWait means holdTime. The wait lasts at least one step, so its end still
+        // tints and switches the colliders off.
+        waitTime = Mathf.Max(timeWait < 0f ? holdTime : timeWait, Time.fixedDeltaTime);
         waitTime_start=waitTime;
 
         // The hold fade starts from the current color so a mid-fade tint does not jump.
@@ -236,7 +237,8 @@ public class TileDrop : ModBehaviour
             return;
         }
 
-        waitTime = waitBefore;
+        // At least one step, so the tint back to defColor still runs.
+        waitTime = Mathf.Max(waitBefore, Time.fixedDeltaTime);
         waitTime_start=waitTime;
 
         startColor=GetComponent<Renderer>().material.color;

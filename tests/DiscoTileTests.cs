@@ -44,10 +44,13 @@ public class DiscoTileTests
         Step(tile, 10);
         Assert.Equal(down, ColorOf(disco));
 
+        // The reset tints it back to its default color in its first step, then it holds.
         tile.StartReset();
+        Step(tile, 1);
+        Color rising=ColorOf(disco);
         Step(tile, 3);
         Assert.True(tile.IsResetting());
-        Assert.Equal(down, ColorOf(disco));
+        Assert.Equal(rising, ColorOf(disco));
 
         Step(tile, 60);
         Assert.NotEqual(down, ColorOf(disco));

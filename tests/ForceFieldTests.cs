@@ -46,6 +46,7 @@ public class ForceFieldTests
     {
         ForceField pad=Pad<ForceField>();
         Send(pad, "OnTriggerEnter", new GameObject("Wall").AddComponent<Collider>());
+        Send(Make<ForceField_old>(), "OnTriggerEnter", new GameObject("Wall").AddComponent<Collider>());
 
         Collider player=Player();
         Enter(pad, player);

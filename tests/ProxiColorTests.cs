@@ -40,17 +40,19 @@ public class ProxiColorTests
     }
 
     [Fact]
-    public void DropsAColliderBeyondDistMaxWhileStillInside()
+    public void DropsAColliderBeyondDistMaxOrDeactivatedWhileStillInside()
     {
         ProxiColor proxi=Proxi();
-        Collider player=At(2f);
+        Collider player=At(2f), other=At(1.75f);
         Send(proxi, "OnTriggerEnter", player);
+        Send(proxi, "OnTriggerEnter", other);
         Step(proxi, 1);
         player.transform.position = new Vector3(4f, 0f, 0f);
+        other.gameObject.SetActive(false);
         Step(proxi, 1);
         player.transform.position = new Vector3(2f, 0f, 0f);
         Step(proxi, 10);
-        Assert.Equal(0.2f, ColorOf(proxi).r, 0.001);
+        Assert.Equal(0.3f, ColorOf(proxi).r, 0.001);
     }
 
     [Fact]

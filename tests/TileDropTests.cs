@@ -108,4 +108,21 @@ public class TileDropTests
         Step(tile, 15);
         Assert.True(Y(tile) > -1f);
     }
+
+    [Fact]
+    public void ZeroWaitsStillTintAndSwitchCollidersOff()
+    {
+        TileDrop tile=Tile();
+        tile.resetSelf = false;
+        tile.StartDrop(false, 0f);
+        Step(tile, 1);
+        Assert.Equal(0f, ColorOf(tile).g, 0.001);
+        Assert.False(tile.GetComponent<Collider>().enabled);
+
+        Step(tile, 30);
+        tile.StartReset();
+        Step(tile, 100);
+        Assert.Equal(0f, Y(tile));
+        Assert.Equal(1f, ColorOf(tile).g, 0.001);
+    }
 }

@@ -12,6 +12,11 @@ namespace UnityEngine
 
         public string name;
         public bool activeSelf { get; private set; } = true;
+        // There are no parents here, so the object's own flag is all that counts.
+        public bool activeInHierarchy
+        {
+            get { return activeSelf; }
+        }
         public Transform transform { get; }
 
         public GameObject(string name)

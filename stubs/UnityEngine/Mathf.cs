@@ -7,5 +7,10 @@ namespace UnityEngine
         {
             return System.Math.Abs(f);
         }
+
+        public static float Max(float a, float b)
+        {
+            return System.Math.Max(a, b);
+        }
     }
 }
